@@ -48,3 +48,10 @@ public class InternetAcess : MonoBehaviour
         Net.isConnected = isConnected;
     }
 }
+/// <summary>
+/// Last result of the server poll, read by the play button in the menu.
+/// </summary>
+public static class Net
+{
+    public static bool isConnected;
+}

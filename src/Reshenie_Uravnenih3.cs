@@ -233,3 +233,10 @@ public class Reshenie_Uravnenih3 : MonoBehaviour
 
     }
 }
+/// <summary>
+/// Stage of the cubic equations, kept across the scene reloads.
+/// </summary>
+public static class urawn3
+{
+    public static int number;
+}

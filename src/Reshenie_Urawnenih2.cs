@@ -217,3 +217,10 @@ public class Reshenie_Urawnenih2 : MonoBehaviour
 
     }
 }
+/// <summary>
+/// Stage of the quadratic equations, kept across the scene reloads.
+/// </summary>
+public static class urawn
+{
+    public static int number;
+}

@@ -157,3 +157,10 @@ public class Reshenie_urawnenih : MonoBehaviour
         SceneManager.LoadScene("Laboratory");
     }
 }
+/// <summary>
+/// Number of tasks of the first test answered right.
+/// </summary>
+public static class prav
+{
+    public static int pravilnost_otvetov;
+}

@@ -260,3 +260,10 @@ public class Reshenie_Urawnenih4 : MonoBehaviour
         StartCoroutine(Wikl_Sweta());
     }
 }
+/// <summary>
+/// Stage of the fourth-degree equations, kept across the scene reloads.
+/// </summary>
+public static class urawn4
+{
+    public static int number;
+}

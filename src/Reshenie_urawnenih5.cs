@@ -219,3 +219,12 @@ public class Reshenie_Urawnenih5 : MonoBehaviour
         StartCoroutine(Wikl_Sweta());
     }
 }
+/// <summary>
+/// Stage of the fifth-degree equations and the count of right answers, kept across the scene
+/// reloads.
+/// </summary>
+public static class urawn6
+{
+    public static int number;
+    public static int pravilnost;
+}

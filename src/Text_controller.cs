@@ -1425,3 +1425,11 @@ public class Text_controller : MonoBehaviour
 			chisl.chislo = 65;
 	}
 }
+/// <summary>
+/// Current step of the dialogue and the confront choice, kept across scene loads.
+/// </summary>
+public static class chisl
+{
+	public static int chislo;
+	public static bool otpor;
+}
