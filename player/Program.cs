@@ -72,9 +72,10 @@ public static class Player
         return scene;
     }
 
-    /// <summary>Runs one command, then one frame; wait runs its own frames.</summary>
+    /// <summary>Runs one command as the input of the next frame, then that frame; wait runs its own frames.</summary>
     public static void Run(string line)
     {
+        Engine.Start();
         string[] words = line.Split(' ', 3);
         string argument = words.Length > 1 ? words[1] : "";
         GameObject target;

@@ -20,14 +20,13 @@ namespace UnityEngine
             Console.WriteLine("scene " + sceneName);
         }
 
-        public static void Frame()
+        /// <summary>
+        /// The first step of a frame: Start, once, for each behaviour on a shown object. The player
+        /// takes it before it hands on a command too, as Unity sends input after Start.
+        /// </summary>
+        public static void Start()
         {
-            List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-            foreach (GameObject gameObject in SceneManager.active.GetRootGameObjects())
-            {
-                behaviours.AddRange(gameObject.GetComponents<MonoBehaviour>());
-            }
-            foreach (MonoBehaviour behaviour in behaviours)
+            foreach (MonoBehaviour behaviour in Behaviours())
             {
                 if (behaviour.gameObject.activeSelf && !behaviour.started)
                 {
@@ -35,7 +34,12 @@ namespace UnityEngine
                     behaviour.Send("Start");
                 }
             }
-            foreach (MonoBehaviour behaviour in behaviours)
+        }
+
+        public static void Frame()
+        {
+            Start();
+            foreach (MonoBehaviour behaviour in Behaviours())
             {
                 if (behaviour.started && behaviour.gameObject.activeSelf)
                 {
@@ -57,6 +61,16 @@ namespace UnityEngine
                 Load(sceneName);
             }
             frame++;
+        }
+
+        static List<MonoBehaviour> Behaviours()
+        {
+            List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+            foreach (GameObject gameObject in SceneManager.active.GetRootGameObjects())
+            {
+                behaviours.AddRange(gameObject.GetComponents<MonoBehaviour>());
+            }
+            return behaviours;
         }
 
         /// <summary>Runs frames for that much game time.</summary>
