@@ -35,7 +35,7 @@ public class DialogueTests : Stage
         Click("Text_controller", 4);
         Run("wait 1.6");
         Assert.Equal("The_End", SceneName);
-        Assert.Equal(new[] { false, true, false, false }, new[] { Shown("Konez1"), Shown("Konez2"), Shown("Konez3"), Shown("Konez4") });
+        Assert.Equal(new[] { false, true, false, false }, Endings());
     }
 
     [Fact]

@@ -185,11 +185,11 @@ public class EquationTests : Stage
         chisl.chislo = 166;
         Open("Laboratory");
         Run("click Text_controller", "wait 1.6", "show");
-        Assert.Equal(new[] { false, false, true, false }, new[] { Shown("Konez1"), Shown("Konez2"), Shown("Konez3"), Shown("Konez4") });
+        Assert.Equal(new[] { false, false, true, false }, Endings());
         chisl.chislo = 217;
         Open("Laboratory");
         Run("click Text_controller", "wait 1.6", "show");
-        Assert.Equal(new[] { false, false, false, true }, new[] { Shown("Konez1"), Shown("Konez2"), Shown("Konez3"), Shown("Konez4") });
+        Assert.Equal(new[] { false, false, false, true }, Endings());
     }
 
     static B Behaviour<B>() where B : MonoBehaviour => Object(typeof(B).Name).GetComponent<B>();

@@ -35,7 +35,7 @@ public class FirstTestTests : Stage
         Assert.False(Shown("Replika"));
         Run("wait 5.25", "show");
         Assert.Equal("The_End", SceneName);
-        Assert.Equal(new[] { true, false, false, false }, new[] { Shown("Konez1"), Shown("Konez2"), Shown("Konez3"), Shown("Konez4") });
+        Assert.Equal(new[] { true, false, false, false }, Endings());
     }
 
     [Fact]

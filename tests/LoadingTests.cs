@@ -24,6 +24,6 @@ public class LoadingTests : Stage
         Engine.Wait(1.5f);
         Engine.Frame();
         Assert.Equal("The_End", SceneName);
-        Assert.Equal(new[] { false, true, false, false }, new[] { Shown("Konez1"), Shown("Konez2"), Shown("Konez3"), Shown("Konez4") });
+        Assert.Equal(new[] { false, true, false, false }, Endings());
     }
 }

@@ -52,6 +52,9 @@ public abstract class Stage
 
     protected static bool Shown(string objectName) => Object(objectName).activeSelf;
 
+    /// <summary>Which of the four endings are shown.</summary>
+    protected static bool[] Endings() => new[] { Shown("Konez1"), Shown("Konez2"), Shown("Konez3"), Shown("Konez4") };
+
     protected static string TextOf(string objectName) => Object(objectName).GetComponent<Text>().text;
 
     /// <summary>Points GAME_SERVER at a loopback port that nothing listens on.</summary>

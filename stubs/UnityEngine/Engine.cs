@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        internal static long frame;
+        static long frame;
         static readonly List<(IEnumerator body, long due)> routines = new List<(IEnumerator, long)>();
 
         /// <summary>Drops the scene in play with its coroutines and builds the named one now.</summary>

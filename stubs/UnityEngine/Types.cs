@@ -73,8 +73,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime => 0.02f;
-
-        public static float time => Engine.frame * deltaTime;
     }
 
     public static class Input
