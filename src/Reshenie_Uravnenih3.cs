@@ -65,10 +65,11 @@ public class Reshenie_Uravnenih3 : MonoBehaviour
     public void Reshenie_Urawnenia3()
     {
 
-        // Empty fields keep their old answer, since Otvet values are not cleared.
+        // An empty field clears its answer, since some equations need fields left empty.
         if (Input1.text == "")
         {
             Debug.Log("Одумайся!");
+            Otvet1 = "";
 
         }
         else
@@ -79,6 +80,7 @@ public class Reshenie_Uravnenih3 : MonoBehaviour
         if (Input2.text == "")
         {
             Debug.Log("Одумайся!");
+            Otvet2 = "";
 
         }
         else
@@ -89,6 +91,7 @@ public class Reshenie_Uravnenih3 : MonoBehaviour
         if (Input3.text == "")
         {
             Debug.Log("Одумайся!");
+            Otvet3 = "";
 
         }
         else

@@ -62,14 +62,15 @@ public class Reshenie_Urawnenih4 : MonoBehaviour
     }
 
     /// <summary>
-    /// Copies each non-empty field into its Otvet string; an empty field only logs and keeps the
-    /// previous Otvet value, so a cleared box does not reset its answer.
+    /// Copies each non-empty field into its Otvet string; an empty field logs and clears its Otvet
+    /// value, so a cleared box counts as empty.
     /// </summary>
     public void Reshenie_Urawnenia4()
     {
         if (Input1.text == "")
         {
             UnityEngine.Debug.Log("Одумайся!");
+            Otvet1 = "";
         }
         else
         {
@@ -78,6 +79,7 @@ public class Reshenie_Urawnenih4 : MonoBehaviour
         if (Input2.text == "")
         {
             UnityEngine.Debug.Log("Одумайся!");
+            Otvet2 = "";
         }
         else
         {
@@ -86,6 +88,7 @@ public class Reshenie_Urawnenih4 : MonoBehaviour
         if (Input3.text == "")
         {
             UnityEngine.Debug.Log("Одумайся!");
+            Otvet3 = "";
         }
         else
         {
@@ -94,6 +97,7 @@ public class Reshenie_Urawnenih4 : MonoBehaviour
         if (Input4.text == "")
         {
             UnityEngine.Debug.Log("Одумайся!");
+            Otvet4 = "";
         }
         else
         {

@@ -51,13 +51,14 @@ public class Reshenie_Urawnenih5 : MonoBehaviour
     }
 
     /// <summary>
-    /// Fields left empty keep their earlier Otvet value and only log a message.
+    /// Fields left empty log a message and clear their Otvet value.
     /// </summary>
     public void Reshenie_Urawnenia5()
     {
         if (Input1.text == "")
         {
             UnityEngine.Debug.Log("Одумайся!");
+            Otvet1 = "";
         }
         else
         {
@@ -66,6 +67,7 @@ public class Reshenie_Urawnenih5 : MonoBehaviour
         if (Input2.text == "")
         {
             UnityEngine.Debug.Log("Одумайся!");
+            Otvet2 = "";
         }
         else
         {
@@ -74,6 +76,7 @@ public class Reshenie_Urawnenih5 : MonoBehaviour
         if (Input3.text == "")
         {
             UnityEngine.Debug.Log("Одумайся!");
+            Otvet3 = "";
         }
         else
         {
@@ -82,6 +85,7 @@ public class Reshenie_Urawnenih5 : MonoBehaviour
         if (Input4.text == "")
         {
             UnityEngine.Debug.Log("Одумайся!");
+            Otvet4 = "";
         }
         else
         {

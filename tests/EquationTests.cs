@@ -80,12 +80,12 @@ public class EquationTests : Stage
     }
 
     [Fact]
-    public void Empty_cubic_fields_keep_their_earlier_answers()
+    public void Empty_cubic_fields_clear_their_earlier_answers()
     {
         urawn3.number = 0;
         Open("Reshenie_urawnenih3");
         Run("type Input1 2", "call Reshenie_Urawnenia3", "type Input1", "call Reshenie_Urawnenia3");
-        Assert.Equal(("2", "", ""), (Behaviour<Reshenie_Uravnenih3>().Otvet1, Behaviour<Reshenie_Uravnenih3>().Otvet2, Behaviour<Reshenie_Uravnenih3>().Otvet3));
+        Assert.Equal(("", "", ""), (Behaviour<Reshenie_Uravnenih3>().Otvet1, Behaviour<Reshenie_Uravnenih3>().Otvet2, Behaviour<Reshenie_Uravnenih3>().Otvet3));
         Assert.Equal(5, output.ToString().Split("Одумайся!").Length - 1);
     }
 
