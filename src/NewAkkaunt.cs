@@ -101,7 +101,7 @@ public class NewAkkaunt : MonoBehaviour
     }
     private IEnumerator Vhod_po_niku(string Name)
     {
-        WWW Try = new WWW("https://2025.nti-gamedev.ru/api/games/00000000-0000-0000-0000-000000000000/players/" + Name + "/");
+        WWW Try = new WWW("https://2025.nti-gamedev.ru/api/games/00000000-0000-0000-0000-000000000000/players/" + System.Uri.EscapeDataString(Name) + "/");
         yield return Try;
         if (Try.error == null)
         {

@@ -5,9 +5,9 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Text.Encodings.Web;
 using System.Text.Json;
-using System.Text.Unicode;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Http.Features;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace GameServer
@@ -20,7 +20,7 @@ namespace GameServer
         {
             WebApplicationBuilder builder = WebApplication.CreateBuilder(args);
             // Names as they are, not as \u escapes: NewAkkaunt cuts the answer with the name in it.
-            builder.Services.ConfigureHttpJsonOptions(options => options.SerializerOptions.Encoder = JavaScriptEncoder.Create(UnicodeRanges.All));
+            builder.Services.ConfigureHttpJsonOptions(options => options.SerializerOptions.Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping);
             WebApplication app = builder.Build();
             ConcurrentDictionary<(string game, string name), JsonElement> players = new ConcurrentDictionary<(string, string), JsonElement>();
 
@@ -39,8 +39,12 @@ namespace GameServer
                 return Results.Created("/api/games/" + game + "/players/" + Uri.EscapeDataString(name) + "/", new { name, resources });
             });
 
-            app.MapGet("/api/games/{game}/players/{name}/", (string game, string name) =>
-                players.TryGetValue((game, name), out JsonElement resources) ? Results.Ok(new { name, resources }) : Results.NotFound());
+            // The name is read from the path as sent: routing leaves an escaped '/' undecoded.
+            app.MapGet("/api/games/{game}/players/{name}/", (string game, HttpContext context) =>
+            {
+                string name = Uri.UnescapeDataString(context.Features.Get<IHttpRequestFeature>().RawTarget.Split('?')[0].Split('/')[5]);
+                return players.TryGetValue((game, name), out JsonElement resources) ? Results.Ok(new { name, resources }) : Results.NotFound();
+            });
 
             return app;
         }
