@@ -108,8 +108,6 @@ public class Reshenie_Uravnenih3 : MonoBehaviour
     public IEnumerator Prodoljenie()
     {
         yield return new WaitForSeconds(0.25f);
-        // Assigns a value to itself and has no effect.
-        urawn.number = urawn.number;
         if (urawn3.number == 0)
         {
             // x³=8 has one real root, so 2 must sit in any one field with the other two empty.

@@ -95,7 +95,6 @@ public class Reshenie_Urawnenih2 : MonoBehaviour
     public IEnumerator Prodoljenie()
     {
         yield return new WaitForSeconds(0.25f);
-        urawn.number = urawn.number;
         if(urawn.number == 0){
             // 25+144=169, so x is 13 or -13.
             if (Otvet1 == "13" && Otvet2 == "-13" || Otvet1 == "-13" && Otvet2 == "13")
@@ -212,8 +211,6 @@ public class Reshenie_Urawnenih2 : MonoBehaviour
         // Three seconds although the message says five.
         yield return new WaitForSeconds(3f);
         SceneManager.LoadScene("Reshenie_Urawnenih2");
-        // Assigns a value to itself and has no effect.
-        urawn.number = urawn.number;
 
     }
 }

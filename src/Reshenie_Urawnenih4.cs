@@ -121,7 +121,6 @@ public class Reshenie_Urawnenih4 : MonoBehaviour
     public IEnumerator Prodoljenie()
     {
         yield return new WaitForSeconds( 0.25f );
-        urawn4.number = urawn4.number;
         if (urawn4.number == 0 )
         {
             // Roots of x⁴=16 as real numbers are -2 and 2.
@@ -222,7 +221,7 @@ public class Reshenie_Urawnenih4 : MonoBehaviour
                                 Panel2.SetActive(true);
                                 Otchet.text = "Запуск произведён успешно.";
                                 urawn4.number++;
-                                print(urawn4.number);;
+                                print(urawn4.number);
                                 // SceneLwl.chislo_wait must be set before LoadScene so the loading
                                 // scene reads the new value.
                                 SceneLwl.chislo_wait = 9;
@@ -251,7 +250,6 @@ public class Reshenie_Urawnenih4 : MonoBehaviour
     {
         yield return new WaitForSeconds(3f);
         SceneManager.LoadScene("Reshenie_urawnenih4");
-        urawn4.number = urawn4.number;
     }
     /// <summary>
     /// Every 0.1 seconds sets the light to black with a random alpha between 0.2 and 0.4; each run

@@ -105,7 +105,6 @@ public class Reshenie_Urawnenih5 : MonoBehaviour
     public IEnumerator Prodoljenie()
     {
         yield return new WaitForSeconds(0.25f);
-        urawn6.number = urawn6.number;
         print(urawn6.pravilnost);
         if (urawn6.number == 0)
         {
@@ -208,9 +207,7 @@ public class Reshenie_Urawnenih5 : MonoBehaviour
     public IEnumerator Wait3()
     {
         yield return new WaitForSeconds(3f);
-        urawn6.pravilnost = urawn6.pravilnost;
         SceneManager.LoadScene("Reshenie_urawnenih5");
-        urawn6.number = urawn6.number;
     }
     /// <summary>
     /// Color takes components from 0 to 1, so 255 for red is clamped to full red; alpha flickers
