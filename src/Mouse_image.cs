@@ -24,10 +24,7 @@ public class Mouse_image : MonoBehaviour
     /// </summary>
     float Map(float x1, float y1, float x2, float y2, float pos)
     {
-        float promejyt1 = y1 - x1;
-        float promejyt2 = pos / promejyt1;
-        float promejyt3 = y2 - x2;
-        return promejyt3 * (promejyt2);
+        return (y2 - x2) * (pos / (y1 - x1));
     }
     void Update()
     {

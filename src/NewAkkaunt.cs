@@ -108,13 +108,13 @@ public class NewAkkaunt : MonoBehaviour
             // Strips the outer {"name":"<Name>","resources": wrapper and one closing brace,
             // leaving only the resources object for JsonUtility. Works only if the server uses
             // exactly this field order with no spaces.
-            string go = Try.text.Replace("{" + '"'.ToString() + "name" + '"'.ToString() + ":" + '"'.ToString() + Name + '"'.ToString() + "," + '"'.ToString() + "resources" + '"'.ToString() + ":", "").Replace("}}", "}");
+            string resourcesJson = Try.text.Replace("{\"name\":\"" + Name + "\",\"resources\":", "").Replace("}}", "}");
             resources resources = new resources();
-            JsonUtility.FromJsonOverwrite(go, resources);
+            JsonUtility.FromJsonOverwrite(resourcesJson, resources);
             PlayerPrefs.SetInt("level", resources.Level);
             PlayerPrefs.SetInt("hcoins", resources.honeyCoins);
             print(JsonUtility.ToJson(resources));
-            print(go);
+            print(resourcesJson);
             print(Try.text);
             print("привет пупсик");
             PanelName2.SetActive(false);
