@@ -11,10 +11,6 @@ public class Text_controller : MonoBehaviour
 	[SerializeField] public GameObject PanelName;
 	[SerializeField] public Text TextName;
 	public GameObject Zloh_glav;
-	/// <summary>
-	/// No SceneLwl.chislo_wait is set here or at 27, unlike the later loads. "Loading" gets
-	/// whatever value was left from before.
-	/// </summary>
 	public GameObject Reshenie_kuba;
 	public GameObject Reshenie_chetvst;
 	public GameObject Ugroza;
@@ -84,16 +80,11 @@ public class Text_controller : MonoBehaviour
 			TextName.text = "Миша: Добрый день~~~";
 		}
 		
-		// Shows the choice buttons. The dialogue stops at 65 until a button sets a flag. Clicks
-		// without a choice raise the counter past 65 with nothing shown, but the button puts it
-		// back to 65.
 		if (chisl.chislo == 2)
 		{
 			TextName.text = "Куратор: Поздравляю с окончанием обучения!";
 		}
 		
-		// Last step of the avoid branch, and it hands off to "Loading" with chislo_wait 7.
-		// OnMouseDown still increments to 70 after this.
 		if (chisl.chislo == 3)
 		{
 			TextName.text = "Куратор: Ты прошел тяжелый путь, чтобы оказаться здесь.";
@@ -126,8 +117,6 @@ public class Text_controller : MonoBehaviour
 		
 		if (chisl.chislo == 9)
 		{
-			// Loads with chislo_wait 8 after the confront dialogue. The counter becomes 102, where
-			// the next scene's dialogue begins.
 			TextName.text = "Куратор: ...и ты будешь всю жизнь жалеть о том, что не смог устроиться на эту работу.";
 		}
 		
@@ -155,8 +144,8 @@ public class Text_controller : MonoBehaviour
 		// of that, many steps set the same SetActive state again so each one stands on its own.
 		if (chisl.chislo == 14)
 		{
-			// Kurator and Gazmav share the portrait slot, and the one shown is switched here. Step
-			// 145 reverses this.
+			// No SceneLwl.chislo_wait is set here or at 27, unlike the later loads. "Loading" gets
+			// whatever value was left from before.
 			SceneManager.LoadScene("Loading");
 		}
 		
@@ -197,8 +186,6 @@ public class Text_controller : MonoBehaviour
 		
 		if (chisl.chislo == 22)
 		{
-			// chislo_wait 13 is set, and the counter goes to 167, which Start also checks for the
-			// bunker.
 			TextName.text = "Куратор: А доставлять будем Второму Кругу, поэтому ты будешь решать уравнения второй степени.";
 		}
 		
@@ -217,8 +204,6 @@ public class Text_controller : MonoBehaviour
 			TextName.text = "Куратор: Это твои первые 5 медолётов, садись за компьютер и запускай их.";
 		}
 		
-		// Gazmav and Prezident take turns in the same portrait slot. Each swap sets both, so only
-		// one shows.
 		if (chisl.chislo == 26)
 		{
 			TextName.text = "Миша: Слушаюсь, куратор!";
@@ -252,8 +237,6 @@ public class Text_controller : MonoBehaviour
 		
 		if (chisl.chislo == 32)
 		{
-			// Last step of the confront branch, loading with chislo_wait 14. Clicks after this
-			// still raise the counter but match no block.
 			TextName.text = "Куратор: ...";
 		}
 		
@@ -425,6 +408,9 @@ public class Text_controller : MonoBehaviour
 			TextName.text = "Куратор: Сложный выбор, но решать тебе!";
 		}
 		
+		// Shows the choice buttons. The dialogue stops at 65 until a button sets a flag. Clicks
+		// without a choice raise the counter past 65 with nothing shown, but the button puts it
+		// back to 65.
 		if (chisl.chislo == 64)
 		{
 			Zloh_glav.SetActive(true);
@@ -462,6 +448,8 @@ public class Text_controller : MonoBehaviour
 			TextName.text = "Миша: Спасибо...";
 		}
 		
+		// Last step of the avoid branch, and it hands off to "Loading" with chislo_wait 7.
+		// OnMouseDown still increments to 70 after this.
 		if (chisl.chislo == 69)
 		{
 			TextName.text = "";
@@ -687,6 +675,8 @@ public class Text_controller : MonoBehaviour
 		
 		if (chisl.chislo == 101)
 		{
+			// Loads with chislo_wait 8 after the confront dialogue. The counter becomes 102, where
+			// the next scene's dialogue begins.
 			SceneLwl.chislo_wait = 8;
 			SceneManager.LoadScene("Loading");
 		}
@@ -818,6 +808,8 @@ public class Text_controller : MonoBehaviour
 		
 		if (chisl.chislo == 126)
 		{
+			// Kurator and Gazmav share the portrait slot, and the one shown is switched here. Step
+			// 145 reverses this.
 			Kurator.SetActive(false);
 			Gazmav.SetActive(true);
 			TextName.text = "Газмав: (*Подключение*)";
@@ -1056,6 +1048,8 @@ public class Text_controller : MonoBehaviour
 		
 		if (chisl.chislo == 166)
 		{
+			// chislo_wait 13 is set, and the counter goes to 167, which Start also checks for the
+			// bunker.
 			SceneLwl.chislo_wait = 13;
 			SceneManager.LoadScene("Loading");
 		}
@@ -1164,6 +1158,8 @@ public class Text_controller : MonoBehaviour
 			TextName.text = "Миша: Так ещё и начал взламывать наш корабль, как только мы начали торговать с...";
 		}
 		
+		// Gazmav and Prezident take turns in the same portrait slot. Each swap sets both, so only
+		// one shows.
 		if (chisl.chislo == 184)
 		{
 			Gazmav.SetActive(true);
@@ -1386,6 +1382,8 @@ public class Text_controller : MonoBehaviour
 		
 		if (chisl.chislo == 217)
 		{
+			// Last step of the confront branch, loading with chislo_wait 14. Clicks after this
+			// still raise the counter but match no block.
 			SceneLwl.chislo_wait = 14;
 			SceneManager.LoadScene("Loading");
 		}
